@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class item_syutugen : MonoBehaviour
+{
+
+    public GameObject livolver;
+
+    public GameObject ak47;
+    public GameObject shotgun;
+
+    public Transform item_syutugen_point;
+
+    Vector3 syoki_position;
+
+    void OnEnable()
+    {
+        syoki_position = transform.position;
+
+        var tmp = Random.Range(0, 3);
+
+        if (tmp == 0)
+        {
+            var tmp2 = Random.Range(0, 4);
+
+            if (tmp2 == 0)
+            {
+                Instantiate(shotgun, syoki_position, Quaternion.identity);
+            }
+            else if (tmp2 == 1)
+            {
+                Instantiate(ak47, syoki_position, Quaternion.identity);
+            }
+            else
+            {
+                Instantiate(livolver, syoki_position, Quaternion.identity);
+            }
+            
+            
+        }
+    }
+}
