@@ -36,7 +36,7 @@ public class rank_kakunin : MonoBehaviour {
 	public void rank_back_2(){
 		rank_check (4);
 	}
-	void rank_check(int i){
+	public void rank_check(int i){
 		if (i == 1) {
 			if (NCMBSettings.page_count < 199) {
 				NCMBSettings.page_count = NCMBSettings.page_count + 1;

@@ -162,7 +162,7 @@ public class player_controll : MonoBehaviour {
 
 		ak47.SetActive(false);
 		shotgun.SetActive(false);
-		minimi.SetActive (true);
+		minimi.SetActive (false);
 		ak47_btn.SetActive(false);
 		shotgun_btn.SetActive(false);
 
@@ -601,10 +601,10 @@ public class player_controll : MonoBehaviour {
 			SoundManager.Instance.PlaySE(3);
 
 			if(buki == 1){
-				rivolver.SetActive(false);
+				rivolver.SetActive(true);
 				ak47.SetActive(false);
 				shotgun.SetActive(false);
-				minimi.SetActive(true);
+				minimi.SetActive(false);
 				meshrender_rivolver.enabled = true;
 				meshrender_rivolver2.enabled = true;
 				meshrender_rivolver3.enabled = true;
