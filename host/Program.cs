@@ -43,7 +43,7 @@ public static class Host
 		}
 		catch (Exception e)
 		{
-			Engine.Print("exception: " + e);
+			Engine.Report(e);
 		}
 		finally
 		{
@@ -67,6 +67,10 @@ public static class Host
 				if ((go = find(arg)) == null) return;
 				var button = go.GetComponent<Button>();
 				if (button == null) { Engine.Print(arg + " is not a button"); return; }
+				// a tap: the finger goes down for a frame, and the button fires as it lifts
+				Input.SetMouse(Input.mousePosition, true);
+				Engine.Frame();
+				Input.SetMouse(Input.mousePosition, false);
 				button.onClick.Invoke();
 				Engine.Frame();
 				break;
@@ -198,7 +202,7 @@ static class Program
 	{
 		for (int i = 0; i + 1 < args.Length; i++)
 			if (args[i] == "--seed") UnityEngine.Random.InitState(int.Parse(args[i + 1]));
-		try { Host.Boot(); } catch (Exception e) { Engine.Print("exception: " + e); }
+		try { Host.Boot(); } catch (Exception e) { Engine.Report(e); }
 		string line;
 		while (!Host.quit && (line = Console.ReadLine()) != null) Host.Run(line);
 	}

@@ -34,7 +34,7 @@ public static class TitleScenes
 		var ps = present_canvas.AddComponent<ps_btn>();
 		var share = present_canvas.AddComponent<share_script>();
 		button("present", present_canvas, present.present_btn, "present_label", "PRESENT").gameObject.SetActive(false);
-		Build.Obj("present_gray", present_canvas).AddComponent<Image>().gameObject.SetActive(false);
+		Build.Text("present_gray", present_canvas, "PRESENT (no video ad)").gameObject.SetActive(false);
 		Build.Text("present_ok", present_canvas, "ITEM\nRATE\nUP");
 		Build.Text("present_text", present_canvas, "Watch a video ad and get\n\"item appearance rate UP (60 minutes)\"\nas a present!");
 		button("present_miru", present_canvas, present.present_miru, "present_miru_text", "YES");
