@@ -17,15 +17,23 @@ public static class Game
 	public static readonly List<string> Output = new List<string>();
 	public static string SaveDir;
 
+	// The first values of the game's statics, read from a fresh load of its assembly (a static constructor runs only once).
+	static readonly List<(FieldInfo field, object value)> first_values = read_first_values();
+	static List<(FieldInfo, object)> read_first_values()
+	{
+		var flags = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+		var game = typeof(player_controll).Assembly;
+		var fresh = new System.Runtime.Loader.AssemblyLoadContext("first_values", true).LoadFromAssemblyPath(game.Location);
+		return game.GetTypes().Where(t => !t.ContainsGenericParameters && !t.IsDefined(typeof(CompilerGeneratedAttribute)))
+			.SelectMany(t => t.GetFields(flags).Where(f => !f.IsLiteral && !f.IsInitOnly)
+				.Select(f => (f, fresh.GetType(t.FullName).GetField(f.Name, flags).GetValue(null))))
+			.Where(fv => fv.Item2 == null || fv.f.FieldType.IsInstanceOfType(fv.Item2)).ToList();
+	}
+
 	// A new process as far as the game can tell: statics back to their first values, a new save folder.
 	public static void Start(string scene = "title", int seed = 1, Action<string> prepare = null)
 	{
-		foreach (var t in typeof(player_controll).Assembly.GetTypes().Where(t => !t.IsDefined(typeof(CompilerGeneratedAttribute))))
-		{
-			foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			t.TypeInitializer?.Invoke(null, null);
-		}
+		foreach (var (field, value) in first_values) field.SetValue(null, value is Array a ? a.Clone() : value);
 		Advertisement.ready = true;
 		Advertisement.nextResult = ShowResult.Finished;
 		SaveDir = Path.Combine(Path.GetTempPath(), "zzw-test-" + Guid.NewGuid().ToString("N"));

@@ -41,6 +41,7 @@ namespace UnityEngine
 			Exceptions.Clear();
 			Time.Reset();
 			Input.Reset();
+			Screen.Reset();
 			PlayerPrefs.Load();
 			fixedAcc = 0;
 			sceneToLoad = null;
