@@ -16,10 +16,8 @@ namespace UnityEngine.Advertisements
 		public static bool ready = true;
 		public static ShowResult nextResult = ShowResult.Finished;
 
-		public static bool IsReady() { return ready; }
 		public static bool IsReady(string placementId) { return ready; }
 
-		public static void Show() { Show(null, null); }
 		public static void Show(string placementId) { Show(placementId, null); }
 
 		public static void Show(string placementId, ShowOptions showOptions)

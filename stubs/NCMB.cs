@@ -58,8 +58,6 @@ namespace NCMB
 			if (callback != null) callback(error);
 		}
 
-		public void DeleteAsync() { DeleteAsync(null); }
-
 		public void DeleteAsync(NCMBCallback callback)
 		{
 			var data = NCMBServer.Load();

@@ -18,7 +18,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 		static List<GameObject> all = new List<GameObject>();
 		static List<MonoBehaviour> toStart = new List<MonoBehaviour>();
-		static readonly List<(Object obj, double at)> toDestroy = new List<(Object, double)>();
+		static readonly List<Object> toDestroy = new List<Object>();
 		static List<Invocation> invokes = new List<Invocation>();
 		static List<Coroutine> coroutines = new List<Coroutine>();
 		static string sceneToLoad;
@@ -26,7 +26,7 @@ namespace UnityEngine
 		static long counter;
 		static double fixedAcc;
 
-		class Invocation { public MonoBehaviour mb; public string method; public double at; public float repeat; public long seq; }
+		class Invocation { public MonoBehaviour mb; public string method; public double at; public long seq; }
 
 		public static void RegisterScene(string name, Action builder) { builders[name] = builder; }
 
@@ -50,7 +50,6 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			Time.frameCount++;
 			Time.deltaTime = Time.unscaledDeltaTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			RunStarts();
@@ -93,16 +92,6 @@ namespace UnityEngine
 		{
 			foreach (var g in Walk(go).ToList()) { g.isPrefab = true; all.Remove(g); }
 			return go;
-		}
-
-		public static void SetField(object target, string field, object value)
-		{
-			for (var t = target.GetType(); t != null; t = t.BaseType)
-			{
-				var f = t.GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (f != null) { f.SetValue(target, value); return; }
-			}
-			throw new MissingFieldException(target.GetType().Name, field);
 		}
 
 		internal static IEnumerable<GameObject> Live() => all.Where(g => !g.destroyed);
@@ -196,12 +185,11 @@ namespace UnityEngine
 		}
 
 		// ---- Invoke ----
-		internal static void AddInvoke(MonoBehaviour mb, string method, float delay, float repeat)
+		internal static void AddInvoke(MonoBehaviour mb, string method, float delay)
 		{
-			invokes.Add(new Invocation { mb = mb, method = method, at = Time.time + delay, repeat = repeat, seq = counter++ });
+			invokes.Add(new Invocation { mb = mb, method = method, at = Time.time + delay, seq = counter++ });
 		}
-		internal static void CancelInvoke(MonoBehaviour mb, string method) => invokes.RemoveAll(i => i.mb == (object)mb && (method == null || i.method == method));
-		internal static bool IsInvoking(MonoBehaviour mb, string method) => invokes.Any(i => i.mb == (object)mb && i.method == method);
+		internal static void CancelInvoke(MonoBehaviour mb, string method) => invokes.RemoveAll(i => i.mb == (object)mb && i.method == method);
 
 		static void RunInvokes()
 		{
@@ -210,8 +198,7 @@ namespace UnityEngine
 				invokes.RemoveAll(i => i.mb.destroyed);
 				var next = invokes.Where(i => i.at <= Time.time + 1e-6).OrderBy(i => i.at).ThenBy(i => i.seq).FirstOrDefault();
 				if (next == null) return;
-				if (next.repeat > 0) next.at += next.repeat;
-				else invokes.Remove(next);
+				invokes.Remove(next);
 				Call(next.mb, next.method);
 			}
 		}
@@ -282,7 +269,7 @@ namespace UnityEngine
 
 		static GameObject Clone(GameObject src, Dictionary<object, object> map)
 		{
-			var g = new GameObject(src.name) { tag = src.tag, layer = src.layer };
+			var g = new GameObject(src.name) { tag = src.tag };
 			g.selfActive = src.selfActive;
 			map[src] = g;
 			map[src.transform] = g.transform;
@@ -321,10 +308,9 @@ namespace UnityEngine
 				}
 		}
 
-		internal static void Destroy(Object obj, float delay)
+		internal static void Destroy(Object obj)
 		{
-			if (Dead(obj)) return;
-			toDestroy.Add((obj, Time.time + delay));
+			if (!Dead(obj)) toDestroy.Add(obj);
 		}
 		static bool Dead(Object o) => Object.Dead(o);
 
@@ -364,8 +350,9 @@ namespace UnityEngine
 
 		static void EndOfFrame()
 		{
-			var due = toDestroy.Where(d => d.at <= Time.time + 1e-6).ToList();
-			foreach (var d in due) { toDestroy.Remove(d); DestroyNow(d.obj); }
+			var due = toDestroy.ToList();
+			toDestroy.Clear();
+			foreach (var d in due) DestroyNow(d);
 			if (sceneToLoad != null)
 			{
 				var name = sceneToLoad;

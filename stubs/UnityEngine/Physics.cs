@@ -1,26 +1,18 @@
 // Stand-in for Unity's physics (Rigidbody, colliders, Physics, UnityEngine.AI.NavMeshAgent), kept plain: every collider
 // counts as a sphere, bodies move by their velocity with no gravity and no collision response, agents walk straight
 // to their destination, and touching pairs get OnTrigger*/OnCollision* messages on both sides.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine.AI;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public float mass = 1, drag;
-		public bool useGravity = true, isKinematic, freezeRotation;
-		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
-		{
-			float dt = Time.fixedDeltaTime;
-			velocity += mode == ForceMode.Force ? force / mass * dt : mode == ForceMode.Acceleration ? force * dt
-				: mode == ForceMode.Impulse ? force / mass : force;
-		}
-		public void MovePosition(Vector3 p) { transform.position = p; }
+		public float mass = 1;
+		public void AddForce(Vector3 force) { velocity += force / mass * Time.fixedDeltaTime; }
 	}
 
 	public class Collider : Component
@@ -30,19 +22,16 @@ namespace UnityEngine
 		public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
 		internal virtual float Radius => 0.5f;
 		internal Vector3 WorldCenter => transform.TransformPoint(center);
-		internal float WorldRadius { get { var s = transform.lossyScale; return Radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Max(Mathf.Abs(s.y), Mathf.Abs(s.z))); } }
+		internal float WorldRadius { get { var s = transform.lossyScale; return Radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z))); } }
 	}
 	public class SphereCollider : Collider { public float radius = 0.5f; internal override float Radius => radius; }
-	public class BoxCollider : Collider { public Vector3 size = Vector3.one; internal override float Radius => Mathf.Max(size.x, Mathf.Max(size.y, size.z)) / 2; }
-	public class CapsuleCollider : Collider { public float radius = 0.5f, height = 2; internal override float Radius => Mathf.Max(radius, height / 2); }
+	public class BoxCollider : Collider { public Vector3 size = Vector3.one; internal override float Radius => Math.Max(size.x, Math.Max(size.y, size.z)) / 2; }
 
 	public class Collision
 	{
 		public Collider collider { get; internal set; }
 		public GameObject gameObject => collider.gameObject;
 		public Transform transform => collider.transform;
-		public Rigidbody rigidbody => collider.attachedRigidbody;
-		public Vector3 relativeVelocity { get; internal set; }
 	}
 
 	public static class Physics
@@ -61,7 +50,7 @@ namespace UnityEngine
 			float dt = Time.fixedDeltaTime;
 			foreach (var go in Engine.Live().Where(g => g.activeInHierarchy).ToList())
 			{
-				foreach (var rb in go.comps.OfType<Rigidbody>().Where(r => !r.isKinematic))
+				foreach (var rb in go.comps.OfType<Rigidbody>())
 				{
 					go.transform.position += rb.velocity * dt;
 					if (rb.angularVelocity != Vector3.zero) go.transform.Rotate(rb.angularVelocity * (Mathf.Rad2Deg * dt), Space.World);
@@ -95,12 +84,7 @@ namespace UnityEngine
 		static void Send(Collider self, Collider other, string kind, bool trigger)
 		{
 			if (self.destroyed || other.destroyed) return;
-			object arg = other;
-			if (!trigger)
-			{
-				var v = (self.attachedRigidbody?.velocity ?? Vector3.zero) - (other.attachedRigidbody?.velocity ?? Vector3.zero);
-				arg = new Collision { collider = other, relativeVelocity = v };
-			}
+			object arg = trigger ? other : new Collision { collider = other };
 			foreach (var mb in self.gameObject.comps.OfType<MonoBehaviour>().ToList())
 				if (!mb.destroyed) Engine.Call(mb, (trigger ? "OnTrigger" : "OnCollision") + kind, arg);
 		}
@@ -111,29 +95,20 @@ namespace UnityEngine.AI
 {
 	public class NavMeshAgent : Behaviour
 	{
-		public float speed = 3.5f, angularSpeed = 120, acceleration = 8, stoppingDistance;
-		public bool isStopped, updateRotation = true;
-		public Vector3 velocity { get; private set; }
-		public bool hasPath { get; private set; }
+		public float speed = 3.5f;
+		bool hasPath;
 		Vector3 dest;
 		public Vector3 destination { get => dest; set { dest = value; hasPath = true; } }
-		public bool SetDestination(Vector3 target) { destination = target; return true; }
-		public void ResetPath() { hasPath = false; velocity = Vector3.zero; }
-		public void Warp(Vector3 p) { transform.position = p; }
-		public float remainingDistance => hasPath ? Vector3.Distance(transform.position, new Vector3(dest.x, transform.position.y, dest.z)) : 0;
 
 		internal void Walk(float dt)
 		{
-			velocity = Vector3.zero;
-			if (!hasPath || isStopped) return;
+			if (!hasPath) return;
 			var pos = transform.position;
 			var to = new Vector3(dest.x, pos.y, dest.z) - pos;
-			float left = to.magnitude - stoppingDistance;
+			float left = to.magnitude;
 			if (left <= 0) return;
-			var step = to.normalized * Mathf.Min(speed * dt, left);
-			transform.position = pos + step;
-			velocity = step / dt;
-			if (updateRotation) transform.rotation = Quaternion.LookRotation(to);
+			transform.position = pos + to.normalized * Math.Min(speed * dt, left);
+			transform.rotation = Quaternion.LookRotation(to);
 		}
 	}
 }

@@ -12,8 +12,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> calls = new List<UnityAction>();
 		public void AddListener(UnityAction call) { calls.Add(call); }
-		public void RemoveListener(UnityAction call) { calls.Remove(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
 		public void Invoke() { foreach (var c in calls.ToArray()) Guard(() => c()); }
 		internal static void Guard(System.Action a)
 		{
@@ -27,8 +25,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
 		public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-		public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
 		public void Invoke(T0 arg) { foreach (var c in calls.ToArray()) UnityEvent.Guard(() => c(arg)); }
 	}
 }
@@ -53,19 +49,11 @@ namespace UnityEngine.UI
 	{
 		public string text = "";
 		public Font font;
-		public int fontSize = 14;
 	}
 
-	public class Image : Graphic
-	{
-		public Sprite sprite;
-		public float fillAmount = 1;
-	}
+	public class Image : Graphic { }
 
-	public class Selectable : Behaviour
-	{
-		public bool interactable = true;
-	}
+	public class Selectable : Behaviour { }
 
 	public class Button : Selectable
 	{
@@ -85,7 +73,7 @@ namespace UnityEngine.UI
 			get => v;
 			set
 			{
-				float n = Mathf.Clamp(wholeNumbers ? Mathf.Round(value) : value, minValue, maxValue);
+				float n = Mathf.Clamp(wholeNumbers ? (float)System.Math.Round(value) : value, minValue, maxValue);
 				if (n == v) return;
 				v = n;
 				onValueChanged.Invoke(v);
@@ -128,7 +116,6 @@ namespace UnityEngine.UI
 		public class DropdownEvent : UnityEvent<int> { }
 		public DropdownEvent onValueChanged = new DropdownEvent();
 		public List<OptionData> options = new List<OptionData>();
-		public Text captionText;
 		int v;
 		public int value
 		{
@@ -138,11 +125,9 @@ namespace UnityEngine.UI
 				int n = options.Count > 0 ? Mathf.Clamp(value, 0, options.Count - 1) : value;
 				if (n == v) return;
 				v = n;
-				RefreshShownValue();
 				onValueChanged.Invoke(v);
 			}
 		}
-		public void RefreshShownValue() { if (captionText != null && v < options.Count) captionText.text = options[v].text; }
 	}
 
 	public class InputField : Selectable
@@ -161,15 +146,9 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene
-	{
-		public string name;
-	}
-
 	public static class SceneManager
 	{
 		// Takes effect at the end of the frame.
 		public static void LoadScene(string sceneName) { Engine.LoadScene(sceneName); }
-		public static Scene GetActiveScene() => new Scene { name = Engine.CurrentScene };
 	}
 }
