@@ -25,29 +25,23 @@ public static class Host
 		Engine.Frame();
 	}
 
-	// One command line; exceptions from the game are printed and the host goes on. When a scene was loaded at the
-	// end of the last frame, one more frame runs its Starts, so that the next command sees the scene as shown.
+	// One command line; exceptions from the game are printed and the host goes on. While the last frame loaded a
+	// scene (loading loads main at once), one more frame runs, so that the next command sees the scene as shown.
 	public static void Run(string line)
 	{
-		var print = Engine.Print;
-		bool loaded = false;
-		Engine.Print = s => { if (s.StartsWith("[scene] ")) loaded = true; print(s); };
 		try
 		{
+			int loads = Engine.SceneLoads;
 			command(line.Trim());
-			for (int i = 0; loaded && i < 5; i++)
+			for (int i = 0; i < 5 && loads != Engine.SceneLoads; i++)
 			{
-				loaded = false;
+				loads = Engine.SceneLoads;
 				Engine.Frame();
 			}
 		}
 		catch (Exception e)
 		{
 			Engine.Report(e);
-		}
-		finally
-		{
-			Engine.Print = print;
 		}
 	}
 

@@ -14,6 +14,7 @@ namespace UnityEngine
 		public static Action<string> Print = Console.WriteLine;
 		public static readonly List<Exception> Exceptions = new List<Exception>();
 		public static string CurrentScene { get; private set; }
+		public static int SceneLoads { get; private set; }
 
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 		static List<GameObject> all = new List<GameObject>();
@@ -373,6 +374,7 @@ namespace UnityEngine
 		static void LoadNow(string name)
 		{
 			CurrentScene = name;
+			SceneLoads++;
 			Print("[scene] " + name);
 			long first = counter;
 			building = true;
