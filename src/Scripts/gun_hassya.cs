@@ -86,41 +86,29 @@ public class gun_hassya : MonoBehaviour {
         if (!reload_now)
         {
 
-            if (!rivolver_shinka2_bool)
-            {
-                if (Input.GetKeyDown(KeyCode.Space) || sumaho_controller.sumaho_controll_hassya == 1)
-                {
-                    if (!hassya_on && dangan_now_in > 0)
-                    {
-                        sound01.PlayOneShot(sound01.clip);
-                        Shoot();
-                    }
-                    else if (dangan_now_in < 1)
-                    {
-                        reload_gun(1);
-                    }
+            //二段階進化後は押しっぱなしで連射
+            bool hassya_key = rivolver_shinka2_bool ? Input.GetKey(KeyCode.Space) : Input.GetKeyDown(KeyCode.Space);
 
+            if (hassya_key || sumaho_controller.sumaho_controll_hassya == 1)
+            {
+                if (!hassya_on && dangan_now_in > 0)
+                {
+                    sound01.PlayOneShot(sound01.clip);
+                    Shoot();
+                }
+                else if (dangan_now_in < 1)
+                {
+                    reload_gun(1);
+                }
+
+                if (!rivolver_shinka2_bool)
+                {
                     sumaho_controller.sumaho_controll_hassya = 0;
 
                     if (!touch_panel.gun_hassya_bool)
                     {
                         touch_panel.gun_hassya_bool = true;
                         Invoke("gun_hassya_kaijo", 0.1f);
-                    }
-                }
-            }
-            else
-            {
-                if (Input.GetKey(KeyCode.Space) || sumaho_controller.sumaho_controll_hassya == 1)
-                {
-                    if (!hassya_on && dangan_now_in > 0)
-                    {
-                        sound01.PlayOneShot(sound01.clip);
-                        Shoot();
-                    }
-                    else if (dangan_now_in < 1)
-                    {
-                        reload_gun(1);
                     }
                 }
             }
