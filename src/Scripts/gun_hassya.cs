@@ -127,12 +127,7 @@ public class gun_hassya : MonoBehaviour {
 
     void Shoot()
     {
-        GameObject b = Instantiate(bullet);
-        b.transform.position = spawn.position;
-        b.transform.rotation = spawn.rotation;
-        Vector3 force;
-        force = this.gameObject.transform.forward * speed;
-        b.GetComponent<Rigidbody>().AddForce(force);
+        shoot2(); //弾を一発（r_fpスキルでは0.05秒後にもう一発）
 
         hassya_on = true;
 

@@ -164,18 +164,17 @@ namespace UnityEngine
 		}
 
 		// Calls a message by name (private methods too) and prints an exception without stopping the loop.
-		public static object Call(MonoBehaviour mb, string name, object arg = null)
+		public static void Call(MonoBehaviour mb, string name, object arg = null)
 		{
 			var m = Method(mb.GetType(), name);
-			if (m == null) return null;
+			if (m == null) return;
 			try
 			{
-				return m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { arg });
+				m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { arg });
 			}
 			catch (TargetInvocationException e)
 			{
 				Report(e.InnerException);
-				return null;
 			}
 		}
 
@@ -207,9 +206,7 @@ namespace UnityEngine
 		// ---- coroutines ----
 		internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
 		{
-			var c = new Coroutine { mb = mb };
-			if (routine == null) { c.done = true; return c; }
-			c.stack.Push(routine);
+			var c = new Coroutine { mb = mb, routine = routine };
 			coroutines.Add(c);
 			Step(c);
 			return c;
@@ -221,36 +218,22 @@ namespace UnityEngine
 			foreach (var c in coroutines.ToList())
 			{
 				if (c.done || c.mb.destroyed || !c.mb.go.activeInHierarchy) { c.done = true; continue; }
-				if (c.waitUntil > Time.time + 1e-6 || (c.waitFor != null && !c.waitFor.done)) continue;
+				if (c.waitUntil > Time.time + 1e-6) continue;
 				Step(c);
 			}
 			coroutines.RemoveAll(c => c.done);
 		}
 
+		// Runs to the next yield: WaitForSeconds waits on game time; null or a WWW (already loaded) wait a frame.
 		static void Step(Coroutine c)
 		{
-			c.waitUntil = 0;
-			c.waitFor = null;
-			while (c.stack.Count > 0)
-			{
-				var it = c.stack.Peek();
-				bool more;
-				try { more = it.MoveNext(); }
-				catch (Exception e) { Report(e); c.done = true; return; }
-				if (!more) { c.stack.Pop(); continue; }
-				switch (it.Current)
-				{
-					case WaitForSeconds w: c.waitUntil = Time.time + w.seconds; return;
-					case Coroutine other: c.waitFor = other; return;
-					case IEnumerator nested: c.stack.Push(nested); continue;
-					default: return; // null, WWW (already loaded): next frame
-				}
-			}
-			c.done = true;
+			try { c.done = !c.routine.MoveNext(); }
+			catch (Exception e) { Report(e); c.done = true; return; }
+			c.waitUntil = !c.done && c.routine.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
 		}
 
 		// ---- Instantiate / Destroy ----
-		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation, Transform parent)
+		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
 		{
 			var srcGo = original as GameObject ?? (original as Component)?.gameObject;
 			if (srcGo == null) return original.CloneRaw();
@@ -260,7 +243,6 @@ namespace UnityEngine
 			var clone = Clone(srcGo, map);
 			clone.name += "(Clone)";
 			foreach (var c in map.Values.OfType<Component>()) Remap(c, map);
-			if (parent != null) clone.transform.SetParent(parent, false);
 			if (position.HasValue) clone.transform.position = position.Value;
 			if (rotation.HasValue) clone.transform.rotation = rotation.Value;
 			building = wasBuilding;
@@ -299,7 +281,7 @@ namespace UnityEngine
 					var v = f.GetValue(c);
 					if (v == null) continue;
 					if (map.TryGetValue(v, out var nv)) f.SetValue(c, nv);
-					else if (v is Array a && !(v is string))
+					else if (v is Array a)
 					{
 						var copy = (Array)a.Clone();
 						for (int i = 0; i < copy.Length; i++)
@@ -311,13 +293,12 @@ namespace UnityEngine
 
 		internal static void Destroy(Object obj)
 		{
-			if (!Dead(obj)) toDestroy.Add(obj);
+			if (!Object.Dead(obj)) toDestroy.Add(obj);
 		}
-		static bool Dead(Object o) => Object.Dead(o);
 
 		internal static void DestroyNow(Object obj)
 		{
-			if (Dead(obj)) return;
+			if (Object.Dead(obj)) return;
 			if (obj is GameObject go)
 			{
 				var list = Walk(go).ToList();
@@ -390,9 +371,8 @@ namespace UnityEngine
 	public class Coroutine
 	{
 		internal MonoBehaviour mb;
-		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+		internal IEnumerator routine;
 		internal double waitUntil;
-		internal Coroutine waitFor;
 		internal bool done;
 	}
 

@@ -26,8 +26,8 @@ namespace UnityEngine
 		public override string ToString() => name + " (" + GetType().Name + ")";
 		internal Object CloneRaw() => (Object)MemberwiseClone();
 
-		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Instantiate(original, null, null, null);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Instantiate(original, position, rotation, null);
+		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Instantiate(original, null, null);
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Instantiate(original, position, rotation);
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
 		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object obj)
