@@ -161,7 +161,7 @@ public static class Host
 	}
 
 	// The screen: every active Text, Button, Slider, Toggle, Dropdown and InputField with its value.
-	// A button's or input field's own Text is shown with it; a name shown twice is given as a path.
+	// A button's or input field's own Text is shown with it, a button with a dimmed image as faded; a name shown twice is given as a path.
 	static void show()
 	{
 		var lines = new List<KeyValuePair<GameObject, string>>();
@@ -172,7 +172,9 @@ public static class Host
 			if ((b = go.GetComponent<Button>()) != null)
 			{
 				var label = go.GetComponentInChildren<Text>();
-				lines.Add(new KeyValuePair<GameObject, string>(go, "[button]" + (label != null ? " \"" + label.text + "\"" : "")));
+				var image = go.GetComponent<Image>();
+				lines.Add(new KeyValuePair<GameObject, string>(go, (image != null && image.color.a < 1 ? "[button, faded]" : "[button]")
+					+ (label != null ? " \"" + label.text + "\"" : "")));
 			}
 			else if ((s = go.GetComponent<Slider>()) != null) lines.Add(new KeyValuePair<GameObject, string>(go, "[slider] " + s.value.ToString(inv)));
 			else if ((t = go.GetComponent<Toggle>()) != null) lines.Add(new KeyValuePair<GameObject, string>(go, "[toggle] " + (t.isOn ? "on" : "off")));

@@ -101,6 +101,16 @@ public class MainTests
 		zombie(0, 6);
 		fire();
 		Assert.Equal("20", Game.Text("score"));
+		// one that walks up to her stops touching her, hurts her, and the shot fired ahead of her kills it
+		var z = zombie(0, 4);
+		Game.Do("wait 0.1");
+		z.GetComponent<teki>().teki_agent_koushin();
+		Game.Do("wait 2");
+		Assert.Equal(0.9f, z.transform.position.z, 3);
+		Assert.True(hp() < 1);
+		fire();
+		Assert.Equal(0, zombies());
+		Assert.Equal("25", Game.Text("score"));
 	}
 
 	[Fact]

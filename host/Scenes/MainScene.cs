@@ -241,7 +241,7 @@ public static class MainScene
 	{
 		var z = Build.Obj(name, null, "teki");
 		z.AddComponent<SphereCollider>().radius = 0.5f;
-		z.AddComponent<NavMeshAgent>();
+		z.AddComponent<NavMeshAgent>().stoppingDistance = 0.9f; // stops touching her, inside a bullet fired 1 m ahead
 		z.AddComponent<teki>();
 		var body = Build.Obj("body", z);
 		body.AddComponent<SkinnedMeshRenderer>();

@@ -56,12 +56,12 @@ public class gameover_btn : MonoBehaviour
         okiagari_count++;
         if (okiagari_count < 50)
         {
-            GameObject.Find("SportyGirl").transform.Rotate(5f, 0, 0, Space.Self);
+            GameObject.Find("SportyGirl").transform.Rotate(4.99f, 0, 0, Space.Self);
             Invoke("okiagari", 0.01f);
         }
         else
         {
-            GameObject.Find("SportyGirl").transform.Rotate(5f, 0, 0, Space.Self);
+            GameObject.Find("SportyGirl").transform.Rotate(4.99f, 0, 0, Space.Self);
             okiagari_count = 0;
 
             player_controll.player_hp = 1.0f;

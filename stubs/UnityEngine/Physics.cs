@@ -1,6 +1,6 @@
 // Stand-in for Unity's physics (Rigidbody, colliders, Physics, UnityEngine.AI.NavMeshAgent), kept plain: every collider
 // counts as a sphere, bodies move by their velocity with no gravity and no collision response, agents walk straight
-// to their destination, and touching pairs get OnTrigger*/OnCollision* messages on both sides.
+// to their destination (stopping stoppingDistance short), and touching pairs get OnTrigger*/OnCollision* messages on both sides.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -95,7 +95,7 @@ namespace UnityEngine.AI
 {
 	public class NavMeshAgent : Behaviour
 	{
-		public float speed = 3.5f;
+		public float speed = 3.5f, stoppingDistance;
 		bool hasPath;
 		Vector3 dest;
 		public Vector3 destination { get => dest; set { dest = value; hasPath = true; } }
@@ -105,7 +105,7 @@ namespace UnityEngine.AI
 			if (!hasPath) return;
 			var pos = transform.position;
 			var to = new Vector3(dest.x, pos.y, dest.z) - pos;
-			float left = to.magnitude;
+			float left = to.magnitude - stoppingDistance;
 			if (left <= 0) return;
 			transform.position = pos + to.normalized * Math.Min(speed * dt, left);
 			transform.rotation = Quaternion.LookRotation(to);

@@ -1,6 +1,7 @@
 // Stand-in for Unity's UnityEngine.Events, UnityEngine.UI, UnityEngine.EventSystems and UnityEngine.SceneManagement:
 // UI controls are plain values; setting a control's value from code fires onValueChanged when it changes, as Unity does.
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.Events;
 
 namespace UnityEngine.Events
@@ -92,7 +93,7 @@ namespace UnityEngine.UI
 			get => on;
 			set
 			{
-				if (on == value) return;
+				if (on == value || !value && group != null && !group.transform.GetComponentsInChildren<Toggle>().Any(t => t != this && t.group == group && t.on)) return;
 				on = value;
 				if (on && group != null)
 					foreach (var other in group.transform.GetComponentsInChildren<Toggle>())
