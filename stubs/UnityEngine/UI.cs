@@ -93,17 +93,17 @@ namespace UnityEngine.UI
 			get => on;
 			set
 			{
-				if (on == value || !value && group != null && !group.transform.GetComponentsInChildren<Toggle>().Any(t => t != this && t.group == group && t.on)) return;
+				if (on == value || !value && group != null && !others().Any(t => t.on)) return;
 				on = value;
 				if (on && group != null)
-					foreach (var other in group.transform.GetComponentsInChildren<Toggle>())
-						if (other != this && other.group == group) other.isOn = false;
+					foreach (var other in others()) other.isOn = false;
 				onValueChanged.Invoke(on);
 			}
 		}
+		IEnumerable<Toggle> others() => group.transform.GetComponentsInChildren<Toggle>().Where(t => t != this && t.group == group);
 	}
 
-	// Toggles in one group: switching one on switches the others off.
+	// Toggles in one group: switching one on switches the others off; the one left on cannot be switched off.
 	public class ToggleGroup : Behaviour { }
 
 	public class Dropdown : Selectable
