@@ -84,8 +84,9 @@ public static class Host
 			case "key":
 				KeyCode key;
 				if (arg == null || !Enum.TryParse(arg, true, out key)) { Engine.Print("no such key: " + arg); return; }
+				float seconds = rest == "" ? 0 : number(rest);
 				Input.SetKey(key, true);
-				if (rest == "") Engine.Frame(); else Engine.Wait(number(rest));
+				if (rest == "") Engine.Frame(); else Engine.Wait(seconds);
 				Input.SetKey(key, false);
 				Engine.Frame();
 				break;

@@ -38,6 +38,9 @@ public class MainTests
 		Assert.Equal(38, yaw(), 0);
 		Game.Do("key Z", "wait 1.5");
 		Assert.Equal(218, yaw(), 0);
+		play("click option_setting", "set aim_Slider 6", "click option_back");
+		Game.Do("swipe 100");
+		Assert.Equal(42, yaw(), 0);
 	}
 
 	[Fact]

@@ -113,7 +113,7 @@ public class ResultTests
 		gameover(350, 4);
 		var steps = new (string click, string first)[] {
 			("rank_next", "6th"), ("rank_back", "1st"), ("rank_back", "996th"), ("rank_next", "1st"),
-			("rank_next_2", "51th"), ("rank_back_2", "1st"), ("rank_back_2", "996th"), ("rank_next_2", "1st"),
+			("rank_next_2", "51st"), ("rank_back_2", "1st"), ("rank_back_2", "996th"), ("rank_next_2", "1st"),
 			("rank_back", "996th"), ("rank_back_2", "946th"), ("rank_next_2", "996th") };
 		foreach (var s in steps)
 		{

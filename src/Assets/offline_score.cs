@@ -232,24 +232,24 @@ public class offline_score : MonoBehaviour
 			{
 				if (e != null)
 				{
-				online_rank = 0;
+				return;
 				}
 				else
 				{
 				online_rank++;
 				}
 				Debug.Log(online_rank);
-				if(online_rank == 1)
+				if(online_rank % 10 == 1 && online_rank % 100 != 11)
 				{
-				GameObject.Find("Canvas").transform.Find("online_ranking_num").gameObject.GetComponent<Text>().text = "1st";
+				GameObject.Find("Canvas").transform.Find("online_ranking_num").gameObject.GetComponent<Text>().text = online_rank + "st";
 				}
-				else if(online_rank == 2)
+				else if(online_rank % 10 == 2 && online_rank % 100 != 12)
 				{
-				GameObject.Find("Canvas").transform.Find("online_ranking_num").gameObject.GetComponent<Text>().text = "2nd";
+				GameObject.Find("Canvas").transform.Find("online_ranking_num").gameObject.GetComponent<Text>().text = online_rank + "nd";
 				}
-				else if(online_rank == 3)
+				else if(online_rank % 10 == 3 && online_rank % 100 != 13)
 				{
-				GameObject.Find("Canvas").transform.Find("online_ranking_num").gameObject.GetComponent<Text>().text = "3rd";
+				GameObject.Find("Canvas").transform.Find("online_ranking_num").gameObject.GetComponent<Text>().text = online_rank + "rd";
 				}
 				else
 				{

@@ -39,7 +39,7 @@ public class online_ranking_yomikomi : MonoBehaviour {
 				NCMBSettings.waves [i] = 0;
 			}
 
-			if (!title_btn.score_show_only) {
+			if (e == null && !title_btn.score_show_only) {
 				int juni = 0;
 				while (juni < kazu && NCMBSettings.scores [juni] >= player_controll.score) {
 					juni++;

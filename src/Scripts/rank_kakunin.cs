@@ -64,21 +64,21 @@ public class rank_kakunin : MonoBehaviour {
 		int suuji = NCMBSettings.page_count * 5;
 
 		juni_text1 = GameObject.Find ("1st").GetComponent<Text> ();
-		if (NCMBSettings.page_count * 5 + 1 == 1) {
+		if ((NCMBSettings.page_count * 5 + 1) % 10 == 1 && (NCMBSettings.page_count * 5 + 1) % 100 != 11) {
 			juni_text1.text = (NCMBSettings.page_count * 5 + 1) + "st";
 		} else {
 			juni_text1.text = (NCMBSettings.page_count * 5 + 1) + "th";
 		}
 
 		juni_text2 = GameObject.Find ("2st").GetComponent<Text> ();
-		if (NCMBSettings.page_count * 5 + 2 == 2) {
+		if ((NCMBSettings.page_count * 5 + 2) % 10 == 2 && (NCMBSettings.page_count * 5 + 2) % 100 != 12) {
 			juni_text2.text = (NCMBSettings.page_count * 5 + 2) + "nd";
 		} else {
 			juni_text2.text = (NCMBSettings.page_count * 5 + 2) + "th";
 		}
 
 		juni_text3 = GameObject.Find ("3st").GetComponent<Text> ();
-		if (NCMBSettings.page_count * 5 + 3 == 3) {
+		if ((NCMBSettings.page_count * 5 + 3) % 10 == 3 && (NCMBSettings.page_count * 5 + 3) % 100 != 13) {
 			juni_text3.text = (NCMBSettings.page_count * 5 + 3) + "rd";
 		} else {
 			juni_text3.text = (NCMBSettings.page_count * 5 + 3) + "th";

@@ -60,9 +60,10 @@ namespace SocialConnector
 		private IEnumerator Share(string text, string url, string streamAssetsImagePath)
 		{
 			// StreamingAssetsの画像を直接シェアできないため適当な場所にコピーして但し読み取り専用なので書き込み可能な場所にコピーする
-			string path = "jar:file://" + Application.dataPath + "!/assets/icatch.png";
-			WWW www = new WWW(path);
+			string path = streamAssetsImagePath.Contains("://") ? streamAssetsImagePath : "file://" + streamAssetsImagePath;
+			using WWW www = new WWW(path);
 			yield return www;
+			if (!string.IsNullOrEmpty(www.error)) yield break;
 			string toPath = Application.persistentDataPath + "/icatch.png";
 			System.IO.File.WriteAllBytes (toPath, www.bytes);
 			SocialConnector.Share(text, url, toPath);

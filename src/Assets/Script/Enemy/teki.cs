@@ -79,7 +79,7 @@ public class teki : MonoBehaviour {
 
     void OnCollisionEnter(Collision hit)
     {
-        if (hit.gameObject.tag == "dangan")
+        if (hit.gameObject.tag == "dangan" && !chain_keisan_ok)
         {
             teki_hp--;
             if (player_controll.juu_soubi_now == 1)

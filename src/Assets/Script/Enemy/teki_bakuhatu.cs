@@ -40,7 +40,7 @@ void damege_color_moto()
     }
     void teki_destroy()
     {
-        var rend = GetComponent<Renderer>();
+        foreach (var rend in damege_colors)
         if (rend != null && rend.materials != null)
         {
             foreach (var mat in rend.materials)

@@ -243,7 +243,7 @@ public class player_controll : MonoBehaviour {
 		if (open_setting.aim_kando == 5) {
 			aim_kando_play = 3.8f;
 		} else if(open_setting.aim_kando > 5) {
-			aim_kando_play = 3.8f + open_setting.aim_kando * 0.4f;
+			aim_kando_play = 3.8f + (open_setting.aim_kando-5) * 0.4f;
 		} else {
 			aim_kando_play = 3.8f - (5-open_setting.aim_kando) * 0.4f;
 		}
