@@ -65,10 +65,10 @@ public class item_shotgun : MonoBehaviour
             }
 
             Destroy(gameObject);
-            var meshFilter = GetComponent<Renderer>();
-            if (meshFilter != null && meshFilter.materials != null)
+            var rend = GetComponent<Renderer>();
+            if (rend != null && rend.materials != null)
             {
-                foreach (var mat in meshFilter.materials)
+                foreach (var mat in rend.materials)
                 {
                     DestroyImmediate(mat);
                 }

@@ -21,10 +21,10 @@ public class kabe_hit : MonoBehaviour
 
     void OnCollisionEnter(Collision hit)
     {
-        var meshFilter = GetComponent<Renderer>();
-        if (meshFilter != null && meshFilter.materials != null)
+        var rend = GetComponent<Renderer>();
+        if (rend != null && rend.materials != null)
         {
-            foreach (var mat in meshFilter.materials)
+            foreach (var mat in rend.materials)
             {
                 DestroyImmediate(mat);
             }
