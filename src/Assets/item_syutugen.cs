@@ -16,17 +16,17 @@ public class item_syutugen : MonoBehaviour
     {
         syoki_position = transform.position;
 
-        var tmp = Random.Range(0, 3);
+        var rand_num = Random.Range(0, 3);
 
-        if (tmp == 0)
+        if (rand_num == 0)
         {
-            var tmp2 = Random.Range(0, 4);
+            var buki_num = Random.Range(0, 4);
 
-            if (tmp2 == 0)
+            if (buki_num == 0)
             {
                 Instantiate(shotgun, syoki_position, Quaternion.identity);
             }
-            else if (tmp2 == 1)
+            else if (buki_num == 1)
             {
                 Instantiate(ak47, syoki_position, Quaternion.identity);
             }

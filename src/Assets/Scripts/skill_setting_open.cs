@@ -178,13 +178,13 @@ public class skill_setting_open : MonoBehaviour {
 
     void skill_honnyaku()
     {
-        int i = PlayerPrefs.GetInt("user_gengo");
+        int gengo = PlayerPrefs.GetInt("user_gengo");
 
-        if (i == 999)
+        if (gengo == 999)
         {
             return;
         }
-        else if (i == 1)
+        else if (gengo == 1)
         {
             skill_text[0] = "リボルバー火力向上";
             skill_text[1] = "リボルバー連射力向上";
@@ -209,7 +209,7 @@ public class skill_setting_open : MonoBehaviour {
 
            
         }
-        else if (i == 2)
+        else if (gengo == 2)
         {
             skill_text[0] = "提高左轮手枪的火力";
             skill_text[1] = "提高左轮手枪的射击时间";
@@ -233,7 +233,7 @@ public class skill_setting_open : MonoBehaviour {
 
             font_change();
         }
-        else if (i == 3)
+        else if (gengo == 3)
         {
             skill_text[0] = "提高左輪手槍的火力";
             skill_text[1] = "提高左輪手槍的射擊時間";
@@ -256,7 +256,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "不要看";
             font_change();
         }
-        else if (i == 4)
+        else if (gengo == 4)
         {
             skill_text[0] = "리볼버의 화력 향상";
             skill_text[1] = "리볼버의 발사 시간 개선";
@@ -279,7 +279,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "쳐다 보지 마.";
             font_change();
         }
-        else if (i == 5)
+        else if (gengo == 5)
         {
             skill_text[0] = "Улучшить огневую мощь револьвера";
             skill_text[1] = "Улучшить время стрельбы револьвером";
@@ -302,7 +302,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "Не смотреть";
             font_change();
         }
-        else if (i == 6)
+        else if (gengo == 6)
         {
             skill_text[0] = "रिवाल्वर के गोलाबारी में सुधार";
             skill_text[1] = "रिवॉल्वर की फायरिंग टाइम में सुधार";
@@ -325,7 +325,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "मत देखिये";
             font_change();
         }
-        else if (i == 7)
+        else if (gengo == 7)
         {
             skill_text[0] = "Melhore o poder de fogo do revólver";
             skill_text[1] = "Melhore o tempo de disparo do revólver";
@@ -348,7 +348,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "Não olhe";
             font_change();
         }
-        else if (i == 8)
+        else if (gengo == 8)
         {
             skill_text[0] = "Verbessere die Feuerkraft des Revolvers";
             skill_text[1] = "Verbessern Sie die Schusszeit des Revolvers";
@@ -371,7 +371,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "Schauen Sie nicht";
             font_change();
         }
-        else if (i == 9)
+        else if (gengo == 9)
         {
             skill_text[0] = "Mejora la potencia de fuego del revólver";
             skill_text[1] = "Mejore el tiempo de disparo del revólver";
@@ -394,7 +394,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "No mires";
             font_change();
         }
-        else if (i == 10)
+        else if (gengo == 10)
         {
             skill_text[0] = "Améliorer la puissance de feu du revolver";
             skill_text[1] = "Améliorer le temps de tir du revolver";
@@ -417,7 +417,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "Ne regarde pas";
             font_change();
         }
-        else if (i == 11)
+        else if (gengo == 11)
         {
             skill_text[0] = "تحسين قوة النيران المسدس";
             skill_text[1] = "تحسين اطلاق النار من مسدس";
@@ -440,7 +440,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "لا تنظر";
             font_change();
         }
-        else if (i == 12)
+        else if (gengo == 12)
         {
             skill_text[0] = "Migliora la potenza di fuoco del revolver";
             skill_text[1] = "Migliora i tempi di sparo del revolver";
@@ -463,7 +463,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "Non guardare";
             font_change();
         }
-        else if (i == 13)
+        else if (gengo == 13)
         {
             skill_text[0] = "Perbaiki kekuatan pistol revolver";
             skill_text[1] = "Tingkatkan waktu tembak revolver";
@@ -486,7 +486,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "Jangan lihat";
             font_change();
         }
-        else if (i == 14)
+        else if (gengo == 14)
         {
             skill_text[0] = "ปรับปรุงอาวุธปืนของปืนพก";
             skill_text[1] = "ปรับปรุงเวลายิงของปืนพก";
@@ -509,7 +509,7 @@ public class skill_setting_open : MonoBehaviour {
             skill_text[18] = "ไม่ได้ดู";
             font_change();
         }
-        else if (i == 15)
+        else if (gengo == 15)
         {
             skill_text[0] = "Cải thiện sức mạnh của khẩu súng lục";
             skill_text[1] = "Cải thiện thời gian bắn của súng lục";

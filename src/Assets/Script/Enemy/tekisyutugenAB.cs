@@ -103,41 +103,41 @@ public class tekisyutugenAB : MonoBehaviour
 
     GameObject zombie_syurui()
     {
-        int num = Random.Range(1, 8);
-        GameObject tmp;
-        if (num == 1)
+        int rand_num = Random.Range(1, 8);
+        GameObject zombie;
+        if (rand_num == 1)
         {
-            tmp = teki1;
+            zombie = teki1;
         }
-        else if (num == 2)
+        else if (rand_num == 2)
         {
-            tmp = teki2;
+            zombie = teki2;
         }
-        else if (num == 3)
+        else if (rand_num == 3)
         {
-            tmp = teki3;
+            zombie = teki3;
         }
-        else if (num == 4)
+        else if (rand_num == 4)
         {
-            tmp = teki4;
+            zombie = teki4;
         }
-        else if (num == 5)
+        else if (rand_num == 5)
         {
-            tmp = teki5;
-        }else if (num == 6)
+            zombie = teki5;
+        }else if (rand_num == 6)
         {
-            tmp = teki6;
+            zombie = teki6;
         }
         else
         {
-            tmp = teki7;
+            zombie = teki7;
         }
-        return tmp;
+        return zombie;
     }
 
     bool teki_kyori_point()
     {
-        bool num = true;
+        bool point_A = true;
         if (syuryuudan_seisei.kabe_hakai)
         {
             if (syuryuudan_seisei.kabe_hakai && !player_controll.lock_pipe_open_zumi && CorE_bool) { }
@@ -148,15 +148,15 @@ public class tekisyutugenAB : MonoBehaviour
                 float distance_B = Vector3.Distance(playerPos.position, teki_syutugen_pointB.position);
                 if (distance_A < distance_B)
                 {
-                    num = true;
+                    point_A = true;
                 }
                 else
                 {
-                    num = false;
+                    point_A = false;
                 }
             }
         }
-        return num;
+        return point_A;
     }
 
     public void teki_cansel()

@@ -674,18 +674,18 @@ public class player_controll : MonoBehaviour {
 		if(chain != 0 && chain %5 == 0 && !shinka_voice_start){
 			if(open_setting.voice_on==1){
 				SoundManager.Instance.StopSE();
-				int ToGenerate = UnityEngine.Random.Range(1,6);
+				int rand_num = UnityEngine.Random.Range(1,6);
 
-				if(ToGenerate == 1){
+				if(rand_num == 1){
 					serihu_text_show(17);
 					SoundManager.Instance.PlaySE(12);
-				}else if(ToGenerate == 2){
+				}else if(rand_num == 2){
 					serihu_text_show(18);
 					SoundManager.Instance.PlaySE(13);
-				}else if(ToGenerate == 3){
+				}else if(rand_num == 3){
 					serihu_text_show(19);
 					SoundManager.Instance.PlaySE(14);
-				}else if(ToGenerate == 4){
+				}else if(rand_num == 4){
 					serihu_text_show(20);
 					SoundManager.Instance.PlaySE(15);
 				}else{
@@ -707,33 +707,33 @@ public class player_controll : MonoBehaviour {
 
 	private void wave_start_voice(){
 
-			int ToGenerate = UnityEngine.Random.Range(1,11);
+			int rand_num = UnityEngine.Random.Range(1,11);
 
-			if(ToGenerate == 1){
+			if(rand_num == 1){
 				serihu_text_show(7);
 				wave_voice1.PlayOneShot(wave_voice1.clip);
-			}else if(ToGenerate == 2){
+			}else if(rand_num == 2){
 				serihu_text_show(8);
 				wave_voice2.PlayOneShot(wave_voice2.clip);
-			}else if(ToGenerate == 3){
+			}else if(rand_num == 3){
 				serihu_text_show(9);
 				wave_voice3.PlayOneShot(wave_voice3.clip);
-			}else if(ToGenerate == 4){
+			}else if(rand_num == 4){
 				serihu_text_show(10);
 				wave_voice4.PlayOneShot(wave_voice4.clip);
-			}else if(ToGenerate == 5){
+			}else if(rand_num == 5){
 				serihu_text_show(11);
 				SoundManager.Instance.PlaySE(25);
-			}else if(ToGenerate == 6){
+			}else if(rand_num == 6){
 				serihu_text_show(12);
 				SoundManager.Instance.PlaySE(26);
-			}else if(ToGenerate == 7){
+			}else if(rand_num == 7){
 				serihu_text_show(13);
 				SoundManager.Instance.PlaySE(27);
-			}else if(ToGenerate == 8){
+			}else if(rand_num == 8){
 				serihu_text_show(14);
 				SoundManager.Instance.PlaySE(28);
-			}else if(ToGenerate == 9){
+			}else if(rand_num == 9){
 				serihu_text_show(15);
 				SoundManager.Instance.PlaySE(29);
 			}else{
@@ -798,13 +798,13 @@ public class player_controll : MonoBehaviour {
 		itemu_syutugen13.SetActive(true);
 		itemu_syutugen14.SetActive(true);
 		if(UnityEngine.Random.Range(0,item_ritsu_7)==0){
-			int toGenerate = UnityEngine.Random.Range(1,5);
+			int rand_num = UnityEngine.Random.Range(1,5);
 
-			if(toGenerate == 1){
+			if(rand_num == 1){
 				kyuukyuu1.SetActive(true);
-			}else if(toGenerate == 2){
+			}else if(rand_num == 2){
 				kyuukyuu2.SetActive(true);
-			}else if(toGenerate == 3){
+			}else if(rand_num == 3){
 				kyuukyuu3.SetActive(true);
 			}else{
 				kyuukyuu4.SetActive(true);
@@ -813,11 +813,11 @@ public class player_controll : MonoBehaviour {
 
 		if(UnityEngine.Random.Range(0,item_ritsu_7)==0){
 
-			int toGenerate = UnityEngine.Random.Range(1,4);
+			int rand_num = UnityEngine.Random.Range(1,4);
 
-			if(toGenerate == 1){
+			if(rand_num == 1){
 				kyuukyuu5.SetActive(true);
-			}else if(toGenerate == 2){
+			}else if(rand_num == 2){
 				kyuukyuu6.SetActive(true);
 			}else{
 				kyuukyuu7.SetActive(true);
@@ -827,13 +827,13 @@ public class player_controll : MonoBehaviour {
 
 		if(UnityEngine.Random.Range(0,item_ritsu_10)==0){
 
-			int toGenerate = UnityEngine.Random.Range(1,5);
+			int rand_num = UnityEngine.Random.Range(1,5);
 
-			if(toGenerate == 1){
+			if(rand_num == 1){
 				minimi1.SetActive(true);
-			}else if(toGenerate == 2){
+			}else if(rand_num == 2){
 				minimi2.SetActive(true);
-			}else if(toGenerate == 3){
+			}else if(rand_num == 3){
 				minimi3.SetActive(true);
 			}else{
 				minimi4.SetActive(true);
@@ -842,11 +842,11 @@ public class player_controll : MonoBehaviour {
 
 		if(UnityEngine.Random.Range(0,item_ritsu_10)==0){
 
-			int toGenerate = UnityEngine.Random.Range(1,4);
+			int rand_num = UnityEngine.Random.Range(1,4);
 
-			if(toGenerate == 1){
+			if(rand_num == 1){
 				minimi5.SetActive(true);
-			}else if(toGenerate == 2){
+			}else if(rand_num == 2){
 				minimi6.SetActive(true);
 			}else{
 				minimi7.SetActive(true);
@@ -856,11 +856,11 @@ public class player_controll : MonoBehaviour {
 
 		if(UnityEngine.Random.Range(0,item_ritsu_8)==0){
 
-			int toGenerate = UnityEngine.Random.Range(1,4);
+			int rand_num = UnityEngine.Random.Range(1,4);
 
-			if(toGenerate == 1){
+			if(rand_num == 1){
 				syuryuudan1.SetActive(true);
-			}else if(toGenerate == 2){
+			}else if(rand_num == 2){
 				syuryuudan2.SetActive(true);
 			}else{
 				syuryuudan3.SetActive(true);
@@ -876,11 +876,11 @@ public class player_controll : MonoBehaviour {
 
 		if(UnityEngine.Random.Range(0,item_ritsu_8)==0){
 
-			int toGenerate = UnityEngine.Random.Range(1,4);
+			int rand_num = UnityEngine.Random.Range(1,4);
 
-			if(toGenerate == 1){
+			if(rand_num == 1){
 				syuryuudan4.SetActive(true);
-			}else if(toGenerate == 2){
+			}else if(rand_num == 2){
 				syuryuudan5.SetActive(true);
 			}else{
 				syuryuudan6.SetActive(true);
@@ -899,12 +899,12 @@ public class player_controll : MonoBehaviour {
 				Invoke ("wave_start_voice",1.5f);
 			}else{
 				SoundManager.Instance.StopSE();
-				int ToGenerate = UnityEngine.Random.Range(1,4);
+				int rand_num = UnityEngine.Random.Range(1,4);
 
-				if(ToGenerate == 1){
+				if(rand_num == 1){
 					serihu_text_show(30);
 					SoundManager.Instance.PlaySE(22);
-				}else if(ToGenerate == 2){
+				}else if(rand_num == 2){
 					serihu_text_show(31);
 					SoundManager.Instance.PlaySE(23);
 				}else{
@@ -1040,9 +1040,9 @@ public class player_controll : MonoBehaviour {
 		serihu_text_st = new string[33];
 
 
-		int toGenerate = PlayerPrefs.GetInt("user_gengo");
+		int gengo = PlayerPrefs.GetInt("user_gengo");
 
-		if(toGenerate == 999){
+		if(gengo == 999){
 			serihu_text_st[0] = "The magazine became empty!";
 			serihu_text_st[1] = "No ammo….";
 			serihu_text_st[2] = "Reload.";
@@ -1077,7 +1077,7 @@ public class player_controll : MonoBehaviour {
 			serihu_text_st[31] = "I've got a bad feeling about today. ";
 			serihu_text_st[32] = "What will happen from now?";
 
-		}else if(toGenerate == 1){
+		}else if(gengo == 1){
 
 			serihu_text_st[0] = string.Empty;
 			serihu_text_st[1] = string.Empty;
@@ -1120,7 +1120,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("復活する");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("復活しない");
 
-		}else if(toGenerate == 2){
+		}else if(gengo == 2){
 			serihu_text_st[0] = "子弹之外！？";
 			serihu_text_st[1] = "没有子弹！";
 			serihu_text_st[2] = "子弹加载。";
@@ -1162,7 +1162,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("是");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("没有");
 			font_change();
-		}else if(toGenerate == 3){
+		}else if(gengo == 3){
 			serihu_text_st[0] = "子彈消失了！？";
 			serihu_text_st[1] = "沒有子彈。";
 			serihu_text_st[2] = "加載子彈";
@@ -1205,7 +1205,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("沒有");
 			font_change();
 
-		}else if(toGenerate == 4){
+		}else if(gengo == 4){
 			serihu_text_st[0] = "총알이 끊어진! ?";
 			serihu_text_st[1] = "총알이 없다";
 			serihu_text_st[2] = "탄환을 장전";
@@ -1248,7 +1248,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("아니");
 			font_change();
 
-		}else if(toGenerate == 5){
+		}else if(gengo == 5){
 			serihu_text_st[0] = "Пуля исчезла! ?";
 			serihu_text_st[1] = "Пуля нет!";
 			serihu_text_st[2] = "Положить пулю";
@@ -1290,7 +1290,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("да");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("нет");
 			font_change();
-		}else if(toGenerate == 6){
+		}else if(gengo == 6){
 			serihu_text_st[0] = "कोई गोली नहीं है! ?";
 			serihu_text_st[1] = "कोई बुलेट नहीं है";
 			serihu_text_st[2] = "बारूद डालें";
@@ -1332,7 +1332,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("हाँ");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("नहीं");
 			font_change();
-		}else if(toGenerate == 7){
+		}else if(gengo == 7){
 			serihu_text_st[0] = "A bala se foi! O que?";
 			serihu_text_st[1] = "Não há bala";
 			serihu_text_st[2] = "Coloque uma bala";
@@ -1374,7 +1374,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("sim");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("não");
 			font_change();
-		}else if(toGenerate == 8){
+		}else if(gengo == 8){
 			serihu_text_st[0] = "Munition ist weg! Was?";
 			serihu_text_st[1] = "Es gibt keine Munition";
 			serihu_text_st[2] = "Setzen Sie Munition";
@@ -1416,7 +1416,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("Ja");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("Nein");
 			font_change();
-		}else if(toGenerate == 9){
+		}else if(gengo == 9){
 			serihu_text_st[0] = "¡Se acabó la munición! Que?";
 			serihu_text_st[1] = "No hay munición";
 			serihu_text_st[2] = "Recarga de municiones";
@@ -1459,7 +1459,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("no");
 			font_change();
 
-		}else if(toGenerate == 10){
+		}else if(gengo == 10){
 			serihu_text_st[0] = "Les munitions sont parties!";
 			serihu_text_st[1] = "Il n'y a pas de munitions";
 			serihu_text_st[2] = "Recharge de munitions";
@@ -1503,7 +1503,7 @@ public class player_controll : MonoBehaviour {
 			font_change();
 
 
-		}else if(toGenerate == 11){
+		}else if(gengo == 11){
 			serihu_text_st[0] = "الذخيرة ذهب! ؟";
 			serihu_text_st[1] = "ليس هناك ذخيرة";
 			serihu_text_st[2] = "إعادة ملء الذخائر";
@@ -1545,7 +1545,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_yes_txt").GetComponent<Text>().text = ("نعم فعلا");
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("لا");
 			font_change();
-		}else if(toGenerate == 12){
+		}else if(gengo == 12){
 			serihu_text_st[0] = "Le munizioni sono sparite! ?";
 			serihu_text_st[1] = "Non ci sono munizioni";
 			serihu_text_st[2] = "Ricarica le munizioni";
@@ -1589,7 +1589,7 @@ public class player_controll : MonoBehaviour {
 			font_change();
 
 
-		}else if(toGenerate == 13){
+		}else if(gengo == 13){
 			serihu_text_st[0] = "Amunisi hilang! Apa?";
 			serihu_text_st[1] = "Tidak ada amunisi";
 			serihu_text_st[2] = "Isi ulang amunisi";
@@ -1632,7 +1632,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("tidak");
 			font_change();
 
-		}else if(toGenerate == 14){
+		}else if(gengo == 14){
 			serihu_text_st[0] = "กระสุนหายไปแล้ว! ?";
 			serihu_text_st[1] = "ไม่มีกระสุนปืน";
 			serihu_text_st[2] = "เติมกระสุน";
@@ -1675,7 +1675,7 @@ public class player_controll : MonoBehaviour {
 			GameObject.Find("gameover_no_txt").GetComponent<Text>().text = ("ไม่");
 			font_change();
 
-		}else if(toGenerate == 15){
+		}else if(gengo == 15){
 			serihu_text_st[0] = "Đạn dược đã biến mất! Cái gì?";
 			serihu_text_st[1] = "Không có đạn";
 			serihu_text_st[2] = "Đạn dược bổ sung";
