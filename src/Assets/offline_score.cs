@@ -155,12 +155,12 @@ public class offline_score : MonoBehaviour
 			}
 
 			//最新のベストスコアをDBに保存
-			NCMBObject Account = new NCMBObject("score");
-			Account.Add("name","unknown");
-			Account.Add("score",score_list[0,0]);
-			Account.Add("wave",score_list[0,1]);
-			Account.Add("pass",player_id);
-			Account.SaveAsync((NCMBException er)=>{
+			NCMBObject score_obj = new NCMBObject("score");
+			score_obj.Add("name","unknown");
+			score_obj.Add("score",score_list[0,0]);
+			score_obj.Add("wave",score_list[0,1]);
+			score_obj.Add("pass",player_id);
+			score_obj.SaveAsync((NCMBException er)=>{
 			if(er != null){
 			//error
 			Debug.Log("ERORR");

@@ -10,8 +10,8 @@ public class syuryuudan : MonoBehaviour {
         obj.transform.position = syuryuudan_hassya_point.position;
         obj.transform.rotation = syuryuudan_hassya_point.rotation;
         obj.GetComponent<Rigidbody>().AddForce(Vector3.up * 250);
-        Vector3 ppp = gameObject.transform.forward * 450;
-        obj.GetComponent<Rigidbody>().AddForce(ppp);
+        Vector3 force = gameObject.transform.forward * 450;
+        obj.GetComponent<Rigidbody>().AddForce(force);
         obj.GetComponent<Rigidbody>().angularVelocity = Vector3.up * Mathf.PI;
         Invoke("bakuhatu", 1.1f);
         bakuhatu_se.PlayOneShot(bakuhatu_se.clip);

@@ -18,7 +18,7 @@ public class gun_hassya_minimi : MonoBehaviour {
     AudioSource tamagire_voice, reload_voice, gun_se;
 
     bool tamagire_se_start;
-    float ak_hassya_reat = 0.1f;
+    float minimi_hassya_reat = 0.1f;
 
     ParticleSystem bakuhatu;
 
@@ -129,7 +129,7 @@ public class gun_hassya_minimi : MonoBehaviour {
 
         player_controll.hassya_red_img.SetActive(true);
 
-        Invoke("hassya_taiki_kaijo", ak_hassya_reat);
+        Invoke("hassya_taiki_kaijo", minimi_hassya_reat);
 
         dangan_now_in--;
         dangan_text.text = dangan_now_in.ToString() + "／" + dangan_max.ToString();

@@ -30,11 +30,11 @@ public class title_btn : MonoBehaviour
 		GameObject.Find("present_canvas").transform.Find("help_btn").gameObject.SetActive(true);
 
 		if (PlayerPrefs.GetInt("review_zumi") == 0){
-		int c = PlayerPrefs.GetInt("game_play_int");
-		c = c + 1;
-		PlayerPrefs.SetInt("game_play_int",c);
+		int game_play_int = PlayerPrefs.GetInt("game_play_int");
+		game_play_int = game_play_int + 1;
+		PlayerPrefs.SetInt("game_play_int",game_play_int);
 		PlayerPrefs.Save();
-			if(c > 4){
+			if(game_play_int > 4){
 				GameObject.Find("Canvas").transform.Find ("review_panel").gameObject.SetActive (true);
 				GameObject.Find("Canvas").transform.Find ("review_txt").gameObject.SetActive (true);
 				GameObject.Find("Canvas").transform.Find ("review_yes").gameObject.SetActive (true);
