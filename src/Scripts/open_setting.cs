@@ -60,14 +60,14 @@ public class open_setting : MonoBehaviour
         }
         
         float hani_x = 0;
-        hani_x = (float)Screen.height;
+        hani_x = Screen.height;
         
         if (hani_x < Screen.width)
         {
-            hani_x = (float)Screen.width;
+            hani_x = Screen.width;
         }
 
-        float amari = (float)kaizoudo / hani_x;
+        float amari = kaizoudo / hani_x;
 
         if(amari > 1f)
         {

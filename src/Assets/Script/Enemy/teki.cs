@@ -18,50 +18,50 @@ public class teki : MonoBehaviour {
         agent.enabled = true;
         if (player_controll.wave_count <= 2)
         {
-            agent.speed = (float)Random.Range(3, 6);
+            agent.speed = Random.Range(3, 6);
             teki_hp = 1;
         }
         else if(player_controll.wave_count >= 3 && player_controll.wave_count <=6)
         {
-            agent.speed = (float)Random.Range(5, 9);
+            agent.speed = Random.Range(5, 9);
             teki_hp = 1;
         }
         else if (player_controll.wave_count >= 7 && player_controll.wave_count <= 10)
         {
-            agent.speed = (float)Random.Range(5, 10);
+            agent.speed = Random.Range(5, 10);
             teki_hp = 1;
         } else if (player_controll.wave_count >= 11 && player_controll.wave_count <= 15)
         {
-            agent.speed = (float)Random.Range(6, 11);
+            agent.speed = Random.Range(6, 11);
             teki_hp = 2;
         } else if (player_controll.wave_count >= 16 && player_controll.wave_count <= 19) 
         {
-            agent.speed = (float)Random.Range(7, 11);
+            agent.speed = Random.Range(7, 11);
             teki_hp = 2;
         }
         else if (player_controll.wave_count >= 20 && player_controll.wave_count <= 25)
         {
-            agent.speed = (float)Random.Range(8, 11);
+            agent.speed = Random.Range(8, 11);
             teki_hp = 3;
         }
         else if (player_controll.wave_count >= 26 && player_controll.wave_count <= 30)
         {
-            agent.speed = (float)Random.Range(9, 12);
+            agent.speed = Random.Range(9, 12);
             teki_hp = 4;
         }
         else if (player_controll.wave_count >= 31 && player_controll.wave_count <= 35)
         {
-            agent.speed = (float)Random.Range(10, 12);
+            agent.speed = Random.Range(10, 12);
             teki_hp = 5;
         }
         else if (player_controll.wave_count >= 36 && player_controll.wave_count <= 40)
         {
-            agent.speed = (float)Random.Range(12, 12);
+            agent.speed = Random.Range(12, 12);
             teki_hp = 5;
         }
         else
         {
-            agent.speed = (float)Random.Range(12, 12);
+            agent.speed = Random.Range(12, 12);
             teki_hp = 6;
         }
         nav_counter = 0;
