@@ -154,8 +154,6 @@ public class gun_hassya_ak : MonoBehaviour {
             GameObject b2 = Instantiate(bullet);
             b2.transform.position = shinka_spawn.position;
             b2.transform.rotation = shinka_spawn.rotation;
-            Vector3 force2;
-            force2 = this.gameObject.transform.forward * speed;
             b2.GetComponent<Rigidbody>().AddForce(force);
         }
 

@@ -140,8 +140,6 @@ public class gun_hassya_shotgun : MonoBehaviour {
         GameObject b1 = Instantiate(bullet_long);
         b1.transform.position = spawn1.position;
         b1.transform.rotation = spawn1.rotation;
-        Vector3 force1;
-        force1 = this.gameObject.transform.forward * speed;
         b1.GetComponent<Rigidbody>().AddForce(force);
 
         GameObject b2 = Instantiate(bullet_long);
@@ -254,13 +252,11 @@ public class gun_hassya_shotgun : MonoBehaviour {
             GameObject b5 = Instantiate(bullet_nashi);
             b5.transform.position = spawn5.position;
             b5.transform.rotation = spawn5.rotation;
-            force5 = this.gameObject.transform.forward * speed;
             b5.GetComponent<Rigidbody>().AddForce(force2);
 
             GameObject b6 = Instantiate(bullet_nashi);
             b6.transform.position = spawn6.position;
             b6.transform.rotation = spawn6.rotation;
-            force5 = this.gameObject.transform.forward * speed;
             b6.GetComponent<Rigidbody>().AddForce(force3);
         }
     }
@@ -338,13 +334,11 @@ public class gun_hassya_shotgun : MonoBehaviour {
             GameObject b5 = Instantiate(bullet_nashi);
             b5.transform.position = spawn5.position;
             b5.transform.rotation = spawn5.rotation;
-            force5 = this.gameObject.transform.forward * speed;
             b5.GetComponent<Rigidbody>().AddForce(force2);
 
             GameObject b6 = Instantiate(bullet_nashi);
             b6.transform.position = spawn6.position;
             b6.transform.rotation = spawn6.rotation;
-            force5 = this.gameObject.transform.forward * speed;
             b6.GetComponent<Rigidbody>().AddForce(force3);
         }
     }
