@@ -1,5 +1,5 @@
 // The console host: does the Unity player's part. It boots the first scene, runs the frames and turns the
-// player's typed commands (DESIGN.md §3) into taps, keys, touches and waits. Host.Run is shared with the tests.
+// player's typed commands (README) into taps, keys, touches and waits. Host.Run is shared with the tests.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Jobs 11-19: the `main` game scene, reached from the title as the player does.
+// The `main` game scene, reached from the title as the player does.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -9,7 +9,7 @@ using Xunit;
 
 public class MainTests
 {
-	// ---- one test a job ----
+	// ---- as the player plays ----
 
 	[Fact]
 	public void Game_start_goes_through_loading_to_the_first_wave()
@@ -198,7 +198,7 @@ public class MainTests
 		Assert.True(Game.Shown("btn_ak"));
 	}
 
-	// ---- the rules the jobs rest on ----
+	// ---- the rules beneath ----
 
 	[Fact]
 	public void Turning_buttons_and_arrow_keys_work_in_the_button_aim_mode_only()

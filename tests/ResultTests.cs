@@ -1,5 +1,5 @@
-// Jobs 20-22 and the result screens' share (job 7): the `gameover` scene (score, online ranking, name entry), the
-// `offline_score` local top five and the ranking viewed from the title; then the rules they rest on.
+// The result screens: the `gameover` scene (score, online ranking, name entry, share), the `offline_score` local
+// top five and the ranking viewed from the title; then the rules they rest on.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -12,7 +12,7 @@ using Xunit;
 public class ResultTests
 {
 	[Fact]
-	public void Job20_result_shows_score_loads_and_pages_ranking_registers_name()
+	public void Result_shows_score_loads_and_pages_ranking_registers_name()
 	{
 		Game.Start();
 		seven();
@@ -29,7 +29,7 @@ public class ResultTests
 	}
 
 	[Fact]
-	public void Job21_local_ranking_inserts_and_highlights_game_shows_online_rank_then_skill_get()
+	public void Local_ranking_inserts_and_highlights_game_shows_online_rank_then_skill_get()
 	{
 		Game.Start();
 		top_five();
@@ -50,7 +50,7 @@ public class ResultTests
 	}
 
 	[Fact]
-	public void Job22_ranking_from_title_shows_scores_only_without_registration()
+	public void Ranking_from_title_shows_scores_only_without_registration()
 	{
 		Game.Start();
 		seven();
@@ -67,7 +67,7 @@ public class ResultTests
 	}
 
 	[Fact]
-	public void Job7_result_share_sends_score_wave_and_screenshot()
+	public void Result_share_sends_score_wave_and_screenshot()
 	{
 		Game.Start();
 		gameover(350, 4);

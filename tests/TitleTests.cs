@@ -1,5 +1,5 @@
-// Jobs 1-6, 8-10 and the title image share (job 7): the `title` scene and its menus, `help`, `skill` and `skill_get`,
-// driven from the title as the player does; then the rules they rest on.
+// The `title` scene, its menus and the title image share, `help`, `skill` and `skill_get`, driven from the title as
+// the player does; then the rules they rest on.
 using System;
 using System.Globalization;
 using System.IO;
@@ -13,10 +13,10 @@ public class TitleTests
 {
 	static readonly string[] skills = { "r_fp", "r_rt", "r_mz", "ak_fp", "ak_rt", "ak_mz", "st_fp", "st_rt", "st_mz", "fast_run", "shield", "reload" };
 
-	// ---- one test a job ----
+	// ---- as the player plays ----
 
 	[Fact]
-	public void Job1_start_up_shows_logo_saves_defaults_and_id_takes_system_language()
+	public void Start_up_shows_logo_saves_defaults_and_id_takes_system_language()
 	{
 		start_in("zh-CN");
 		Assert.True(Game.Shown("belroren_logo") && Game.Shown("belroren_back"));
@@ -36,7 +36,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job2_title_tap_shows_menu_counts_plays_shows_ad_then_review_prompt()
+	public void Title_tap_shows_menu_counts_plays_shows_ad_then_review_prompt()
 	{
 		Game.Start();
 		Game.Do("click Button");
@@ -54,7 +54,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job3_options_are_saved_and_restored_on_the_next_boot()
+	public void Options_are_saved_and_restored_on_the_next_boot()
 	{
 		Game.Start();
 		Game.Do("click Button", "click option_setting");
@@ -72,7 +72,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job4_button_layout_opens_saves_positions_on_back_and_resets()
+	public void Button_layout_opens_saves_positions_on_back_and_resets()
 	{
 		Game.Start();
 		Game.Do("click Button", "click option_setting", "click sousa_henkou_btn");
@@ -90,7 +90,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job5_language_from_dropdown_is_saved_reloads_title_and_other_scenes_follow()
+	public void Language_from_dropdown_is_saved_reloads_title_and_other_scenes_follow()
 	{
 		Game.Start();
 		Game.Do("click Button", "set langage 1");
@@ -104,7 +104,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job6_privacy_policy_link_and_help_pages_forward_and_back_to_title()
+	public void Privacy_policy_link_and_help_pages_forward_and_back_to_title()
 	{
 		Game.Start();
 		Game.Do("click Button", "click ps_btn");
@@ -123,7 +123,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job7_title_share_sends_the_title_image_copied_to_the_save_folder()
+	public void Title_share_sends_the_title_image_copied_to_the_save_folder()
 	{
 		Game.Start();
 		Game.Do("click Button", "click share_btn", "wait 0.1");
@@ -135,7 +135,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job8_present_video_raises_item_rates_and_the_title_shows_it()
+	public void Present_video_raises_item_rates_and_the_title_shows_it()
 	{
 		Game.Start();
 		Game.Do("click Button");
@@ -154,7 +154,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job9_skill_setting_equips_owned_skills_up_to_five_and_saves_on_leaving()
+	public void Skill_setting_equips_owned_skills_up_to_five_and_saves_on_leaving()
 	{
 		Game.Start();
 		own(1, 2, 3, 4, 5, 6);
@@ -175,7 +175,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void Job10_skill_video_grants_a_random_unowned_skill_and_goes_back_to_skill_setting()
+	public void Skill_video_grants_a_random_unowned_skill_and_goes_back_to_skill_setting()
 	{
 		Game.Start();
 		Game.Do("click Button", "click skill_setting_btn", "click douga_btn");
@@ -192,7 +192,7 @@ public class TitleTests
 		Assert.Equal((name, 1f), (Game.Text("btn" + got + "text"), alpha("btn" + got)));
 	}
 
-	// ---- the rules the jobs rest on ----
+	// ---- the rules beneath ----
 
 	[Theory]
 	[InlineData("en-US", 999, "ZOMBIE ZOMBIE")]

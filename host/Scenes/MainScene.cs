@@ -1,6 +1,6 @@
 // The game scene `main` (stands in for main.unity): the Player with her guns, the zombie spawn points and their
 // prefabs, items, grenade, breakable walls, electric panels and lock pipes, the evolution point, the outer walls
-// and the UI canvases, wired as DESIGN.md §4 says. Everything stands at y = 0; the Player starts at the centre
+// and the UI canvases, wired as the scripts find them. Everything stands at y = 0; the Player starts at the centre
 // facing +z, the items and the evolution point are a few steps away, walls and panels within a grenade's 20 m.
 using System;
 using UnityEngine;

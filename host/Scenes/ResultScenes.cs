@@ -1,5 +1,5 @@
 // Builders of the result scenes `gameover` (score, online ranking, name entry) and `offline_score` (local top five):
-// they stand in for the Unity editor's scene files (DESIGN.md §4). The highlight of a ranking row (an image in the
+// they stand in for the Unity editor's scene files. The highlight of a ranking row (an image in the
 // game) is a Text here, so that `show` lists it.
 using SocialConnector;
 using UnityEngine;

@@ -1,5 +1,5 @@
 // The scenes title, help, skill, skill_get and loading: they stand in for the Unity editor's scene files
-// (objects the scripts find, their components, start states and the Buttons' wiring of DESIGN.md §4).
+// (objects the scripts find, their components, start states and the Buttons' wiring).
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
