@@ -5,7 +5,7 @@ public class tekisyutugenAB : MonoBehaviour
     public GameObject teki1, teki2, teki3, teki4,teki5,teki6,teki7;
     int zombie_randamu_byou = 15;
 
-    private Quaternion syokai_rotation;
+    private Quaternion syoki_rotation;
     private Vector3 syoki_position;
     private bool teki_junbityuu;
     private int zombie_kazu;
@@ -83,20 +83,20 @@ public class tekisyutugenAB : MonoBehaviour
         if (teki_kyori_point())
         {
             syoki_position = transform.position;
-            syokai_rotation = transform.rotation;
+            syoki_rotation = transform.rotation;
         }
         else
         {
             syoki_position = teki_syutugen_pointB.position;
-            syokai_rotation = teki_syutugen_pointB.rotation;
+            syoki_rotation = teki_syutugen_pointB.rotation;
         }
 
-        Instantiate(zombie_syurui(), syoki_position, syokai_rotation);
+        Instantiate(zombie_syurui(), syoki_position, syoki_rotation);
         for (int i = 0; i < zombie_kazu; i++)
         {
             if (Random.Range(0, 2) == 0)
             {
-                Instantiate(zombie_syurui(), syoki_position, syokai_rotation);
+                Instantiate(zombie_syurui(), syoki_position, syoki_rotation);
             }
         }
     }
